@@ -47,9 +47,8 @@ public class MovePlayer : MonoBehaviour
         // Changes the vertical velocity of player
         if (Input.GetButtonDown("Jump") && groundedPlayer)
         {
-            // Gives the launch speed sqrt(-3 g h); with h = 0.75 and g = -9.81 that is about 4.7,
-            // near 0.75 units high, since the physics peak would need -2 g.
-            playerVelocity.y += Mathf.Sqrt(jumpHeight * -3.0f * gravityValue);
+            // Gives the launch speed sqrt(-2 g h), which peaks jumpHeight units high.
+            playerVelocity.y += Mathf.Sqrt(jumpHeight * -2.0f * gravityValue);
         }
 
         // gravity is applied every frame, so the player falls after jumping
