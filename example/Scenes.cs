@@ -36,12 +36,11 @@ public static class Scenes
         return obj;
     }
 
-    private static BoxCollider Box(GameObject obj, float width, float height, bool isTrigger)
+    private static void Box(GameObject obj, float width, float height, bool isTrigger)
     {
         var box = obj.AddComponent<BoxCollider>();
         box.size = new Vector3(width, height, 1);
         box.isTrigger = isTrigger;
-        return box;
     }
 
     // the Player stands on the ground with the Enemy 4 units in front of it

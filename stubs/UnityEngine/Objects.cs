@@ -25,7 +25,7 @@ public class Object
         copy.SetActive(original.activeSelf);
         foreach (var component in original.components)
         {
-            copy.Attach(component.Copy());
+            copy.Attach((Component)component.MemberwiseClone());
         }
         return copy;
     }
@@ -90,7 +90,6 @@ public class Component : Object
     public Transform transform => gameObject.transform;
     public T GetComponent<T>() => gameObject.GetComponent<T>();
     public bool CompareTag(string tag) => gameObject.tag == tag;
-    internal Component Copy() => (Component)MemberwiseClone();
 
     // the scripts' messages are private, so they are found by name
     internal void Send(string method, params object[] args)
