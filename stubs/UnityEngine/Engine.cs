@@ -29,13 +29,13 @@ public static class Engine
     public static void Frame(params KeyCode[] keys)
     {
         Input.Hold(keys);
-        foreach (var behaviour in Behaviours().Where(b => !b.started))
+        foreach (var behaviour in Live<MonoBehaviour>().Where(b => !b.started))
         {
             behaviour.started = true;
             behaviour.Send("Start");
         }
         Triggers();
-        foreach (var behaviour in Behaviours())
+        foreach (var behaviour in Live<MonoBehaviour>())
         {
             if (Alive(behaviour.gameObject))
             {
@@ -54,12 +54,13 @@ public static class Engine
 
     private static bool Alive(GameObject obj) => obj.activeSelf && !destroyed.Contains(obj);
 
-    private static List<MonoBehaviour> Behaviours() => scene.Where(Alive).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+    // the components of that kind on the live objects
+    private static List<T> Live<T>() => scene.Where(Alive).SelectMany(o => o.components.OfType<T>()).ToList();
 
     // tells both objects of each pair that touches a trigger that they entered, stay or exited
     private static void Triggers()
     {
-        var colliders = scene.Where(Alive).SelectMany(o => o.components.OfType<Collider>()).ToList();
+        var colliders = Live<Collider>();
         var touching = new HashSet<(Collider, Collider)>();
         for (int i = 0; i < colliders.Count; i++)
         {

@@ -38,10 +38,11 @@ public struct Quaternion
     public static Vector3 operator *(Quaternion rotation, Vector3 v)
     {
         Vector3 a = rotation.eulerAngles * (float)(Math.PI / 180);
-        double x = v.x * Math.Cos(a.z) - v.y * Math.Sin(a.z), y = v.x * Math.Sin(a.z) + v.y * Math.Cos(a.z);
-        double z = y * Math.Sin(a.x) + v.z * Math.Cos(a.x);
-        y = y * Math.Cos(a.x) - v.z * Math.Sin(a.x);
-        return new Vector3((float)(x * Math.Cos(a.y) + z * Math.Sin(a.y)), (float)y, (float)(z * Math.Cos(a.y) - x * Math.Sin(a.y)));
+        double sx = Math.Sin(a.x), cx = Math.Cos(a.x), sy = Math.Sin(a.y), cy = Math.Cos(a.y), sz = Math.Sin(a.z), cz = Math.Cos(a.z);
+        double x = v.x * cz - v.y * sz, y = v.x * sz + v.y * cz;
+        double z = y * sx + v.z * cx;
+        y = y * cx - v.z * sx;
+        return new Vector3((float)(x * cy + z * sy), (float)y, (float)(z * cy - x * sy));
     }
 }
 
